@@ -7,7 +7,7 @@ namespace Umweltzonen
 	public partial class frmAusnahmen : Window
 	{
 		/// <summary>
-		/// The reader starts empty. This constructor assigns no document to it.
+		/// The reader shows the document of exemptions that frmausnahmen.xaml gives it.
 		/// </summary>
 		public frmAusnahmen()
 		{
