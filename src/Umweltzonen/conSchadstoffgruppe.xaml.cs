@@ -82,10 +82,9 @@ namespace Umweltzonen
         private void btnCheck_Click(object sender, RoutedEventArgs e)
         {
             int nr = 0;
-            // The key number must parse as an int even for Sonstige, whose result does not use it.
-            // Text that is not a number stops the whole check. Negative numbers parse but match no
-            // range.
-            if (int.TryParse(txtEminr.Text, out nr) )
+            // Sonstige needs no key number. For the other fuels, text that is not a number stops
+            // the whole check. Negative numbers parse but match no range.
+            if (int.TryParse(txtEminr.Text, out nr) || rad == 1)
             {
                 int Schadstoffgruppe = 0;
                 switch (rad)
