@@ -649,7 +649,7 @@ namespace Umweltzonen
             l_strContent +="";
             l_strContent +="	<Zonen>";
             l_strContent +="		<Von>01.01.2008</Von>";
-            l_strContent +="		<Bis>01.06.2008</Bis>";
+            l_strContent +="		<Bis>30.06.2008</Bis>";
             l_strContent +="		<Stadt>Pleidelsheim</Stadt>";
             l_strContent +="		<Bundesland>Baden-Württemberg</Bundesland>";
             l_strContent +="		<Schadstoffgruppe>1</Schadstoffgruppe>";

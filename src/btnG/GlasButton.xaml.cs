@@ -40,10 +40,10 @@ namespace btnG
                 if (this.IsEnabled)
                 {
                     // Pulses the lower gradient stop to orange and back, two seconds in total.
-                    // Compose blends it with any hover fade still running.
+                    // SnapshotAndReplace starts from the current colour and replaces a running hover fade.
                     ColorAnimation ca = new ColorAnimation(System.Windows.Media.Colors.Orange, new Duration(TimeSpan.FromSeconds(1)));
                     ca.AutoReverse = true;
-                    (btnMain.Template.FindName("LastStop", btnMain) as GradientStop).BeginAnimation(GradientStop.ColorProperty, ca, HandoffBehavior.Compose);
+                    (btnMain.Template.FindName("LastStop", btnMain) as GradientStop).BeginAnimation(GradientStop.ColorProperty, ca, HandoffBehavior.SnapshotAndReplace);
                     Click(sender, e);
                 }
             }
@@ -56,14 +56,14 @@ namespace btnG
         private void Grid_MouseEnter(object sender, MouseEventArgs e)
         {
             ColorAnimation ca = new ColorAnimation(System.Windows.Media.Colors.White, new Duration(TimeSpan.FromSeconds(1)));
-            (btnMain.Template.FindName("LastStop", btnMain) as GradientStop).BeginAnimation(GradientStop.ColorProperty, ca, HandoffBehavior.Compose);
+            (btnMain.Template.FindName("LastStop", btnMain) as GradientStop).BeginAnimation(GradientStop.ColorProperty, ca, HandoffBehavior.SnapshotAndReplace);
         }
 
         private void LayoutRoot_MouseLeave(object sender, MouseEventArgs e)
         {
             // Fades back to #FFFFFA77, the template's resting colour, undoing the hover tint.
             ColorAnimation ca = new ColorAnimation(System.Windows.Media.Color.FromArgb(255,255,250,119), new Duration(TimeSpan.FromSeconds(1)));
-            (btnMain.Template.FindName("LastStop", btnMain) as GradientStop).BeginAnimation(GradientStop.ColorProperty, ca, HandoffBehavior.Compose);
+            (btnMain.Template.FindName("LastStop", btnMain) as GradientStop).BeginAnimation(GradientStop.ColorProperty, ca, HandoffBehavior.SnapshotAndReplace);
         }
 
         private void LayoutRoot_LostFocus(object sender, RoutedEventArgs e)
