@@ -66,7 +66,6 @@ namespace Umweltzonen
             txtPartikel.IsEnabled = true;
             label1.IsEnabled = true;
             txtEminr.IsEnabled = true;
-            Benzin aaa = new Benzin();
             rad = 3;
         }
         private void GlasButton_Click(object sender, RoutedEventArgs e)
